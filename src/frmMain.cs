@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace SOLDEVIO
+{
+	public class frmMain : Form
+	{
+	}
+}
