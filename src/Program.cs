@@ -35,7 +35,7 @@ namespace SOLDEVIO
 				catch ( Exception _e )
 				{
 					// Declining the elevation prompt lands here.
-					Console.WriteLine( _e.Message.ToString() );
+					Console.WriteLine( _e.Message );
 				}
 			}
 			else
